@@ -60,6 +60,6 @@ public partial class MainPage : ContentPage
     
     async void ToNasishenPage(System.Object sender, System.EventArgs e)
     {
-        await Navigation.PushAsync(new NasishenPage());
+        await Navigation.PushAsync(new ColorSpacePage());
     }
 }

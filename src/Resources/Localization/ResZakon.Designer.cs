@@ -47,6 +47,12 @@ namespace calcsofhairdresser.Resources.Localization {
             }
         }
         
+        internal static string TEXT10 {
+            get {
+                return ResourceManager.GetString("TEXT10", resourceCulture);
+            }
+        }
+        
         internal static string TEXT120 {
             get {
                 return ResourceManager.GetString("TEXT120", resourceCulture);

@@ -1,0 +1,9 @@
+namespace calcsofhairdresser;
+
+public partial class AboutPage : ContentPage
+{
+	public AboutPage()
+	{
+		InitializeComponent();
+	}
+}
