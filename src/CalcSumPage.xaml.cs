@@ -336,9 +336,9 @@ public partial class CalcSumPage : ContentPage
                             // example, corrector 1 at 10 and corrector 2 at 5 give 50 - 5 - 10 =
                             // 35.
                             Content1 = 50 - dbl_mix2_0 - dbl_mix1_0;
-                            // Because both percentages start at their minimums, this test only
-                            // rejects a combination when their sum is negative.
-                            if (Content1 <= 50)
+                            // Combinations whose correctors add up past 50 leave a negative
+                            // neutral share and are skipped.
+                            if (Content1 >= 0)
                         {
                                 PaintListModel.GetDeltaColorById(i_krs_id_2, dbl_mix2_0, out dbl_l_delta2, out dbl_a_delta2, out dbl_b_delta2);
                                 // Lightness is not summed like a* and b*. The mix is taken to be

@@ -39,7 +39,7 @@ public class ClassCommon
             Var_Z = (Var_Z - 16.0 / 116) / 7.787;
         }
 
-        X = Var_X * 95.4;
+        X = Var_X * 95.047;
         Y = Var_Y * 100;
         Z = Var_Z * 108.883;
     }
@@ -47,9 +47,9 @@ public class ClassCommon
     public static void CIE2HC(double CIE_L, double CIE_a, double CIE_b, out double L, out double H, out double C)
     {
         L = Math.Round(CIE_L, 1);
-        // Atan returns only -90 to +90 degrees, so opposite quadrants give the same hue; a zero a
-        // yields a signed infinity, or NaN when b is also zero. 57.32 converts radians to degrees.
-        H = Math.Round(Math.Atan(CIE_b / CIE_a) * 57.32, 1);
+        // Atan2 keeps the quadrant; the hue is brought into 0 to 360 degrees. 57.32 converts
+        // radians to degrees.
+        H = Math.Round((Math.Atan2(CIE_b, CIE_a) * 57.32 + 360) % 360, 1);
         double a2 = Math.Pow(CIE_a, 2);
         double b2 = Math.Pow(CIE_b, 2);
         C = Math.Round(Math.Pow(a2 + b2, 0.5), 1);

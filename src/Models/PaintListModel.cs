@@ -288,10 +288,8 @@ namespace calcsofhairdresser.Models
                 case 10:
                     Estel_0_11_Model.GetDeltaColor(dblProcent, out dblCIE_L1, out dblCIE_a1, out dblCIE_b1);
                     break;
-                // Id 30 calls GetColor here rather than GetDeltaColor, so this branch returns the
-                // absolute colour.
                 case 30:
-                    Estel_0_33_Model.GetColor(dblProcent, out dblCIE_L1, out dblCIE_a1, out dblCIE_b1);
+                    Estel_0_33_Model.GetDeltaColor(dblProcent, out dblCIE_L1, out dblCIE_a1, out dblCIE_b1);
                     break;
                 case 40:
                     Estel_0_44_Model.GetDeltaColor(dblProcent, out dblCIE_L1, out dblCIE_a1, out dblCIE_b1);
