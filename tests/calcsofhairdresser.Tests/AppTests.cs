@@ -1,6 +1,4 @@
 using System.Reflection;
-using calcsofhairdresser;
-using Microsoft.Maui.Controls;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 

@@ -117,7 +117,7 @@ public class BehindEditionTests
     {
         var page = Open<ColorSpacePage>();
         var scroll = page.View<ScrollView>("MainScroll");
-        ScrollToRequestedEventArgs? asked = null;
+        ScrollToRequestedEventArgs asked = null;
         scroll.ScrollToRequested += (sender, args) => asked = args;
         ((IButtonController)((Grid)page.Content).OfType<FloatingActionButton>().Single()).SendClicked();
         Assert.NotNull(asked);
