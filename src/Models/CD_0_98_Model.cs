@@ -21,9 +21,9 @@ namespace calcsofhairdresser.Models {
         } //------------------------------------- 
 
         /// <summary>
-        /// Returns (225.23663 / (L + 131.80267))^10, rounded to 2 places. It does not halve, so L =
-        /// 93.4 gives about 1.0, which is the doubled dose. L at or below -131.80267 gives infinity
-        /// or NaN.
+        /// Returns half of (225.23663 / (L + 131.80267))^10, rounded to 2 places, undoing the
+        /// doubling in GetColor, so L = 93.4 gives about 0.5. L at or below -131.80267 gives
+        /// infinity or NaN.
         /// </summary>
         public static double GetProcent( double dblCIE_L ) {
 
@@ -36,6 +36,7 @@ namespace calcsofhairdresser.Models {
             dblColor = A_1 / dblColor;
             dblPower = 10;
             dblColor = Math.Pow( dblColor, dblPower );
+            dblColor /= 2;
 
             return Math.Round( dblColor, 2 );
         } //------------------------------------- 

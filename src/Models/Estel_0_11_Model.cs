@@ -21,8 +21,8 @@ namespace calcsofhairdresser.Models {
         } //------------------------------------- 
 
         /// <summary>
-        /// Returns (449.20825 / (L + 390.2159))^33.0033 with no halving, so the result is the
-        /// doubled dose. L at or below -390.2159 gives infinity or NaN.
+        /// Returns half of (449.20825 / (L + 390.2159))^33.0033, undoing the doubling in GetColor.
+        /// L at or below -390.2159 gives infinity or NaN.
         /// </summary>
         public static double GetProcent( double dblCIE_L ) {
 
@@ -35,6 +35,7 @@ namespace calcsofhairdresser.Models {
             dblColor = A_1 / dblColor;
             dblPower = 33.003300330033;
             dblColor = Math.Pow( dblColor, dblPower );
+            dblColor /= 2;
 
             return Math.Round( dblColor, 2 );
         } //------------------------------------- 

@@ -22,8 +22,8 @@ namespace calcsofhairdresser.Models {
         } //------------------------------------- 
 
         /// <summary>
-        /// Returns (3173.01 / (L + 3009.5))^100 with no halving. A small change in L moves the
-        /// result a lot.
+        /// Returns half of (3173.01 / (L + 3009.5))^100, undoing the doubling in GetColor. A small
+        /// change in L moves the result a lot.
         /// </summary>
         public static double GetProcent( double dblCIE_L ) {
 
@@ -36,6 +36,7 @@ namespace calcsofhairdresser.Models {
             dblColor = A_1 / dblColor;
             dblPower = 100;
             dblColor = Math.Pow( dblColor, dblPower );
+            dblColor /= 2;
 
             return Math.Round( dblColor, 2 );
         } //------------------------------------- 

@@ -21,8 +21,8 @@ namespace calcsofhairdresser.Models {
         } //------------------------------------- 
 
         /// <summary>
-        /// Returns (85.1925 / (L + 8.9091))^5.7013 with no halving, so the result is the doubled
-        /// dose. L at or below -8.9091 gives infinity or NaN.
+        /// Returns half of (85.1925 / (L + 8.9091))^5.7013, undoing the doubling in GetColor. L at
+        /// or below -8.9091 gives infinity or NaN.
         /// </summary>
         public static double GetProcent( double dblCIE_L ) {
 
@@ -35,6 +35,7 @@ namespace calcsofhairdresser.Models {
             dblColor = A_1 / dblColor;
             dblPower = 5.701254275940707;
             dblColor = Math.Pow( dblColor, dblPower );
+            dblColor /= 2;
 
             return Math.Round( dblColor, 2 );
         } //------------------------------------- 

@@ -21,8 +21,8 @@ namespace calcsofhairdresser.Models {
         } //------------------------------------- 
 
         /// <summary>
-        /// Returns (128.401 / (L - 10.7584))^1.8 with no halving. A is positive here but negative
-        /// in GetColor, so both mean L = 128.401 / base + 10.7584.
+        /// Returns half of (128.401 / (L - 10.7584))^1.8, undoing the doubling in GetColor. A is
+        /// positive here but negative in GetColor, so both mean L = 128.401 / base + 10.7584.
         /// </summary>
         public static double GetProcent( double dblCIE_L ) {
 
@@ -35,6 +35,7 @@ namespace calcsofhairdresser.Models {
             dblColor = A_1 / dblColor;
             dblPower = 1.7999999999999985;
             dblColor = Math.Pow( dblColor, dblPower );
+            dblColor /= 2;
 
             return Math.Round( dblColor, 2 );
         } //------------------------------------- 

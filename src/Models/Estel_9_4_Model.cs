@@ -21,8 +21,8 @@ namespace calcsofhairdresser.Models {
         } //------------------------------------- 
 
         /// <summary>
-        /// Returns (169.3124 / (L + 41.5879))^5.9988 with no halving, so the result is the doubled
-        /// dose. L at or below -41.5879 gives infinity or NaN.
+        /// Returns half of (169.3124 / (L + 41.5879))^5.9988, undoing the doubling in GetColor. L
+        /// at or below -41.5879 gives infinity or NaN.
         /// </summary>
         public static double GetProcent( double dblCIE_L ) {
 
@@ -35,6 +35,7 @@ namespace calcsofhairdresser.Models {
             dblColor = A_1 / dblColor;
             dblPower = 5.99880023995201;
             dblColor = Math.Pow( dblColor, dblPower );
+            dblColor /= 2;
 
             return Math.Round( dblColor, 2 );
         } //------------------------------------- 

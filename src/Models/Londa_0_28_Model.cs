@@ -21,8 +21,8 @@ namespace calcsofhairdresser.Models {
         } //------------------------------------- 
 
         /// <summary>
-        /// Returns (73.9752 / (L - 13.5845))^1.6 with no halving, so the result is the doubled
-        /// dose. L at or below 13.5845 gives infinity or NaN.
+        /// Returns half of (73.9752 / (L - 13.5845))^1.6, undoing the doubling in GetColor. L at or
+        /// below 13.5845 gives infinity or NaN.
         /// </summary>
         public static double GetProcent( double dblCIE_L ) {
 
@@ -35,6 +35,7 @@ namespace calcsofhairdresser.Models {
             dblColor = A_1 / dblColor;
             dblPower = 1.6;
             dblColor = Math.Pow( dblColor, dblPower );
+            dblColor /= 2;
 
             return Math.Round( dblColor, 2 );
         } //------------------------------------- 

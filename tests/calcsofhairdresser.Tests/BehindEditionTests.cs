@@ -99,6 +99,20 @@ public class BehindEditionTests
         }
     }
 
+    [Theory]
+    [InlineData(10)]
+    [InlineData(40)]
+    [InlineData(50)]
+    [InlineData(60)]
+    [InlineData(80)]
+    [InlineData(90)]
+    [InlineData(110)]
+    public void ColorSpaceReadsAMixtonesDoseBackFromItsLightness(int id)
+    {
+        PaintListModel.GetColorById(id, 5, out var l, out _, out _);
+        Assert.Equal(5, PaintListModel.GetPercentById(id, l), 1);
+    }
+
     [Fact]
     public void KartochkiCardGivesLabHueChromaAndSwatch()
     {
