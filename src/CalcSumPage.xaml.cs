@@ -301,6 +301,8 @@ public partial class CalcSumPage : ContentPage
             CalkSumProcent1.FormattedText = fstr_2;
             fstr_3.Spans.Clear();
             CalkSumProcent2.FormattedText = fstr_3;
+            CalkSumRezult.FormattedText = "";
+            CalkSumProcent3.FormattedText = fstr_4;
         }
         else //Если что то ввели в цели, то выполнить посчет
         {
