@@ -282,6 +282,7 @@ public partial class ColorSpacePage : ContentPage
 			// This lets the "calculating" label render first. After this await, the loops run to
 			// the end with no further awaits.
 			await Task.Delay(500);
+			VSLResult.Clear();
 			/*
 			 * Циклы по Краскам
 			 */
