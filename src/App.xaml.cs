@@ -7,6 +7,6 @@ public partial class App : Application
 		InitializeComponent();
 
 		// Wrapping the page in NavigationPage lets pages be pushed on top of it.
-		MainPage = new NavigationPage(new MainPage()); ;
+		MainPage = new NavigationPage(new MainPage());
 	}
 }
