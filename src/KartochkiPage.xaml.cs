@@ -75,7 +75,7 @@ public partial class KartochkiPage : ContentPage
         
             ClassCommon.XYZ2RGB(d_result_X, d_result_Y, d_result_Z, out result_R, out result_G, out result_B);
             // Hue and chroma come straight from Lab, independent of the RGB conversion above.
-            ClassCommon.CIE2HC(d_param_L, d_param_a, d_param_b, out h_param, out c_param, out l_param);
+            ClassCommon.CIE2HC(d_param_L, d_param_a, d_param_b, out l_param, out h_param, out c_param);
 
             // The three ints are passed to the integer overload of FromRgb, which takes 0 to 255
             // per channel.
@@ -85,8 +85,8 @@ public partial class KartochkiPage : ContentPage
             Box_color.Color = color_result;
 
         
+            string H_Param = h_param.ToString();
             string C_Param = c_param.ToString();
-            string L_Param = l_param.ToString();
 
 
 
@@ -101,9 +101,9 @@ public partial class KartochkiPage : ContentPage
             s_result.Spans.Add(new Span{ Text = s_param_b, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold, });
             s_result.Spans.Add(new Span { Text = "  ", });
             s_result.Spans.Add(new Span { Text = "h°ab: ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold, });
-            s_result.Spans.Add(new Span { Text = C_Param, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold, });
+            s_result.Spans.Add(new Span { Text = H_Param, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold, });
             s_result.Spans.Add(new Span { Text = " C*ab: ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold, });
-            s_result.Spans.Add(new Span { Text = L_Param, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold, });
+            s_result.Spans.Add(new Span { Text = C_Param, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold, });
         
             KartResult.FormattedText = s_result;
         
@@ -126,15 +126,15 @@ public partial class KartochkiPage : ContentPage
         FormattedString s_dostup = new FormattedString();
         
         Picker picker = (Picker)sender;
-        string C_Param = "";
+        string Paint_Name = "";
         if (picker.SelectedIndex != -1)
         {
-            C_Param = (string)picker.SelectedItem;
+            Paint_Name = (string)picker.SelectedItem;
         }
 
         // Single needs exactly one paint whose PaintName equals the picker text; a missing or
         // duplicated name throws here.
-        OneModelPaint = PaintListModel.PaintModelList().Single(item => item.PaintName == C_Param);
+        OneModelPaint = PaintListModel.PaintModelList().Single(item => item.PaintName == Paint_Name);
         string Min_Percent = OneModelPaint.MinPercent.ToString();
         string Max_Percent = OneModelPaint.MaxPercent.ToString();
         double Max_Sat = OneModelPaint.LightMaxSaturation;
