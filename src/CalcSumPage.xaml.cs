@@ -33,12 +33,12 @@ public partial class CalcSumPage : ContentPage
     private void OnCalcPickMixtone1SelectedIndexChanged(object sender, EventArgs e)
     {
         FormattedString fstr = new();
-        Picker sselector = (Picker)sender;
+        Picker picker = (Picker)sender;
         string str = "";
 
-        if (sselector.SelectedIndex != -1)
+        if (picker.SelectedIndex != -1)
         {
-            str = (string)sselector.SelectedItem;
+            str = (string)picker.SelectedItem;
         }
 
         // Single throws if the name is missing or duplicated in PaintModelList. With no selection,
@@ -48,10 +48,10 @@ public partial class CalcSumPage : ContentPage
         // The id is stored here for display, but CalcSum reads it again from the model.
         i_krs_id_1 = OneModelPaint_1.Id;
 
-        string s_paint_name_1 = OneModelPaint_1.MinPercent.ToString();
-        string s_paint_name_2 = OneModelPaint_1.MaxPercent.ToString();
-        double d_paint_name_3 = OneModelPaint_1.LightMaxSaturation;
-        string s_paint_name_3 = OneModelPaint_1.Dostup.ToString();
+        string s_min_percent = OneModelPaint_1.MinPercent.ToString();
+        string s_max_percent = OneModelPaint_1.MaxPercent.ToString();
+        double d_max_sat = OneModelPaint_1.LightMaxSaturation;
+        string s_dostup = OneModelPaint_1.Dostup.ToString();
 
         fstr.Spans.Clear();
         fstr.Spans.Add(
@@ -64,7 +64,7 @@ public partial class CalcSumPage : ContentPage
         fstr.Spans.Add(
             new Span()
             {
-                Text = s_paint_name_1,
+                Text = s_min_percent,
                 TextColor = Color.FromArgb("#ff0044"),
                 FontAttributes = FontAttributes.Bold
             });
@@ -84,15 +84,15 @@ public partial class CalcSumPage : ContentPage
         fstr.Spans.Add(
             new Span()
             {
-                Text = s_paint_name_2,
+                Text = s_max_percent,
                 TextColor = Color.FromArgb("#ff0044"),
                 FontAttributes = FontAttributes.Bold
             });
         // The lightness-at-max-saturation field is shown only when the paint defines one, meaning
         // a non-zero value.
-        if (d_paint_name_3 != 0d)
+        if (d_max_sat != 0d)
         {
-            string s_paint_name_4 = d_paint_name_3.ToString();
+            string s_max_sat = d_max_sat.ToString();
             fstr.Spans.Add(
            new Span()
            {
@@ -108,7 +108,7 @@ public partial class CalcSumPage : ContentPage
             fstr.Spans.Add(
                 new Span()
                 {
-                    Text = s_paint_name_4,
+                    Text = s_max_sat,
                     TextColor = Color.FromArgb("#ff0044"),
                     FontAttributes = FontAttributes.Bold
                 });
@@ -123,12 +123,12 @@ public partial class CalcSumPage : ContentPage
     private void OnCalcPickMixtone2SelectedIndexChanged(object sender, EventArgs e)
     {
         FormattedString fstr = new();
-        Picker sselector = (Picker)sender;
+        Picker picker = (Picker)sender;
         string str = "";
 
-        if (sselector.SelectedIndex != -1)
+        if (picker.SelectedIndex != -1)
         {
-            str = (string)sselector.SelectedItem;
+            str = (string)picker.SelectedItem;
         }
 
         // The same lookup rule applies as for corrector 1: the name must match exactly one model.
@@ -136,10 +136,10 @@ public partial class CalcSumPage : ContentPage
 
         i_krs_id_2 = OneModelPaint_2.Id;
 
-        string s_paint_name_1 = OneModelPaint_2.MinPercent.ToString();
-        string s_paint_name_2 = OneModelPaint_2.MaxPercent.ToString();
-        double d_paint_name_3 = OneModelPaint_2.LightMaxSaturation;
-        string s_paint_name_3 = OneModelPaint_2.Dostup.ToString();
+        string s_min_percent = OneModelPaint_2.MinPercent.ToString();
+        string s_max_percent = OneModelPaint_2.MaxPercent.ToString();
+        double d_max_sat = OneModelPaint_2.LightMaxSaturation;
+        string s_dostup = OneModelPaint_2.Dostup.ToString();
 
         fstr.Spans.Clear();
         fstr.Spans.Add(
@@ -152,7 +152,7 @@ public partial class CalcSumPage : ContentPage
         fstr.Spans.Add(
             new Span()
             {
-                Text = s_paint_name_1,
+                Text = s_min_percent,
                 TextColor = Color.FromArgb("#ff0044"),
                 FontAttributes = FontAttributes.Bold
             });
@@ -172,13 +172,13 @@ public partial class CalcSumPage : ContentPage
         fstr.Spans.Add(
             new Span()
             {
-                Text = s_paint_name_2,
+                Text = s_max_percent,
                 TextColor = Color.FromArgb("#ff0044"),
                 FontAttributes = FontAttributes.Bold
             });
-        if (d_paint_name_3 != 0d)
+        if (d_max_sat != 0d)
         {
-            string s_paint_name_4 = d_paint_name_3.ToString();
+            string s_max_sat = d_max_sat.ToString();
             fstr.Spans.Add(
            new Span()
            {
@@ -194,7 +194,7 @@ public partial class CalcSumPage : ContentPage
             fstr.Spans.Add(
                 new Span()
                 {
-                    Text = s_paint_name_4,
+                    Text = s_max_sat,
                     TextColor = Color.FromArgb("#ff0044"),
                     FontAttributes = FontAttributes.Bold
                 });
@@ -244,7 +244,7 @@ public partial class CalcSumPage : ContentPage
             double dbl_mix1_count = 0d;
             double dbl_mix2_count = 0d;
             double dbl_procent_neytral = 0d;
-            double Content1 = 0d;
+            double dbl_procent_neytral_0 = 0d;
             string s_mix1_count = "";
             double dbl_shag = 0.1d;
             string s_mix2_count = "";
@@ -337,10 +337,10 @@ public partial class CalcSumPage : ContentPage
                             // Neutral share is what is left of 50 after the correctors. For
                             // example, corrector 1 at 10 and corrector 2 at 5 give 50 - 5 - 10 =
                             // 35.
-                            Content1 = 50 - dbl_mix2_0 - dbl_mix1_0;
+                            dbl_procent_neytral_0 = 50 - dbl_mix2_0 - dbl_mix1_0;
                             // Combinations whose correctors add up past 50 leave a negative
                             // neutral share and are skipped.
-                            if (Content1 >= 0)
+                            if (dbl_procent_neytral_0 >= 0)
                         {
                                 PaintListModel.GetDeltaColorById(i_krs_id_2, dbl_mix2_0, out dbl_l_delta2, out dbl_a_delta2, out dbl_b_delta2);
                                 // Lightness is not summed like a* and b*. The mix is taken to be
@@ -369,7 +369,7 @@ public partial class CalcSumPage : ContentPage
                                     dbl_b = dbl_b_element;
                                     dbl_mix1_count = dbl_mix1_0;
                                     dbl_mix2_count = dbl_mix2_0;
-                                    dbl_procent_neytral = Content1;
+                                    dbl_procent_neytral = dbl_procent_neytral_0;
                                     dbl_sum_dif = dbl_dt_d;
                                 }
                             }
@@ -383,7 +383,7 @@ public partial class CalcSumPage : ContentPage
                 else
                 {
                     // With one corrector, the whole remainder of 50 is the neutral share.
-                    Content1 = 50 - dbl_mix1_0;
+                    dbl_procent_neytral_0 = 50 - dbl_mix1_0;
 
                     // This is the same darkest-wins rule as in the two-corrector branch, applied
                     // to two values.
@@ -409,7 +409,7 @@ public partial class CalcSumPage : ContentPage
                         // line when it sees this value. A real best percentage of exactly 0 for
                         // corrector 2 would be hidden too.
                         dbl_mix2_count = 0d;
-                        dbl_procent_neytral = Content1;
+                        dbl_procent_neytral = dbl_procent_neytral_0;
                         dbl_sum_dif = dbl_dt_d;
                     }
                 }
