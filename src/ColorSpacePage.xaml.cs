@@ -50,7 +50,7 @@ public partial class ColorSpacePage : ContentPage
 		i_krs_id_1 = OneModelPaint_1.Id;
 		string str_pig1_minP = OneModelPaint_1.MinPercent.ToString();
 		string str_pig1_maxP = OneModelPaint_1.MaxPercent.ToString();
-		double dbl_max_sat = (double)OneModelPaint_1.LightMaxSaturation;
+		double dbl_max_sat = OneModelPaint_1.LightMaxSaturation;
 		string str_dostup = OneModelPaint_1.Dostup.ToString();
 
 		fstr.Spans.Clear();
@@ -116,7 +116,7 @@ public partial class ColorSpacePage : ContentPage
 		i_krs_id_2 = OneModelPaint_2.Id;
 		string str_pig2_minP = OneModelPaint_2.MinPercent.ToString();
 		string str_pig2_maxP = OneModelPaint_2.MaxPercent.ToString();
-		double dbl_max_sat = (double)OneModelPaint_2.LightMaxSaturation;
+		double dbl_max_sat = OneModelPaint_2.LightMaxSaturation;
 		string str_dostup = OneModelPaint_2.Dostup.ToString();
 
 		fstr.Spans.Clear();
@@ -206,7 +206,7 @@ public partial class ColorSpacePage : ContentPage
 			dbl_a = 0, dbl_b = 0, dbl_l = 0,
 			dbl_dE = 0;
 
-		string stri = "", str2 = "", stri_po = "";
+		string str_p1 = "", str_x = "", str_p2 = "";
 		double dbl_p1Proc = 0d, dbl_p2Proc = 0d, dbl_x_proc = 0d;
 
 		double dbl_a_last = 0d, dbl_b_last = 0d;
@@ -326,16 +326,16 @@ public partial class ColorSpacePage : ContentPage
 						dbl_a_last = dbl_a;
 						dbl_b_last = dbl_b;
 
-						double dbl_R = 0, dbl_G = 0, dbl_B = 0;
-						ClassCommon.CIE2XYZ(dbl_l, dbl_a, dbl_b, out dbl_R, out dbl_G, out dbl_B);
+						double dbl_X = 0, dbl_Y = 0, dbl_Z = 0;
+						ClassCommon.CIE2XYZ(dbl_l, dbl_a, dbl_b, out dbl_X, out dbl_Y, out dbl_Z);
 
 						int iR = 0, iG = 0, iB = 0;
-						ClassCommon.XYZ2RGB(dbl_R, dbl_G, dbl_B, out iR, out iG, out iB);
+						ClassCommon.XYZ2RGB(dbl_X, dbl_Y, dbl_Z, out iR, out iG, out iB);
 						Color color = Color.FromRgb(iR, iG, iB);
 
-						stri = dbl_p1Proc.ToString();
-						stri_po = dbl_p2Proc.ToString();
-						str2 = dbl_x_proc.ToString();
+						str_p1 = dbl_p1Proc.ToString();
+						str_p2 = dbl_p2Proc.ToString();
+						str_x = dbl_x_proc.ToString();
 
 						// The values are rounded for the label only. The swatch uses the unrounded
 						// values.
@@ -353,7 +353,7 @@ public partial class ColorSpacePage : ContentPage
 						VSLResult.Add(dataLabel_0);
 
 
-						stroka = $"{ResColorSpace.TEXT70} (%): {stri}   {ResColorSpace.TEXT80} (%): {stri_po}   {ResColorSpace.TEXT90} (%): {str2}";
+						stroka = $"{ResColorSpace.TEXT70} (%): {str_p1}   {ResColorSpace.TEXT80} (%): {str_p2}   {ResColorSpace.TEXT90} (%): {str_x}";
 						Label dataLabel = new Label { Text = stroka };
 						VSLResult.Add(dataLabel);
 
