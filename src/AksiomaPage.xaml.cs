@@ -1,12 +1,9 @@
-#pragma warning disable
 using calcsofhairdresser.Resources.Localization;
 
 namespace calcsofhairdresser;
 
 public partial class AksiomaPage : ContentPage
 {
-
-#nullable disable
 
     public AksiomaPage()
     {
@@ -21,16 +18,16 @@ public partial class AksiomaPage : ContentPage
         double result = 0;
 
         // TryParse uses the current culture, so the decimal separator follows the device locale.
-        bool isLightnessIntNumber = double.TryParse(EntLight.Text, out lightness);
+        bool isLightnessNumber = double.TryParse(EntLight.Text, out lightness);
         bool isLightnessInRange = false;
         // The lower bound of 11 keeps the Pow base non-negative, since a negative base with a
         // fractional exponent returns NaN.
-        if(isLightnessIntNumber && lightness >= 11.0 & lightness <= 80.0)
+        if(isLightnessNumber && lightness >= 11.0 & lightness <= 80.0)
         {
             isLightnessInRange = true;
         }
 
-        if (!isLightnessIntNumber || !isLightnessInRange) 
+        if (!isLightnessNumber || !isLightnessInRange) 
         { 
             var form = new FormattedString();
             form.Spans.Add(new Span { Text = ResAksioma.TEXT20 + "!", TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
@@ -57,11 +54,11 @@ public partial class AksiomaPage : ContentPage
         Color cl = Color.FromRgb(r, g, b);
 
         Box_color_hll.Color = cl;
-        var resulrHLL = new FormattedString();
-        resulrHLL.Spans.Add(new Span { Text = ResAksioma.TEXT30 + ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-        resulrHLL.Spans.Add(new Span { Text = res, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
+        var resultHLL = new FormattedString();
+        resultHLL.Spans.Add(new Span { Text = ResAksioma.TEXT30 + ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+        resultHLL.Spans.Add(new Span { Text = res, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
 
-        Lab_Hll.FormattedText = resulrHLL;
+        Lab_Hll.FormattedText = resultHLL;
 
     }
 
@@ -69,18 +66,18 @@ public partial class AksiomaPage : ContentPage
     {
         var res = "";
         double hll = 0;
-        double res_light = 0;
+        double res_hll = 0;
         int result = 0;
 
-        bool isHllIntNumber = double.TryParse(EntHLL.Text, out hll);
+        bool isHllNumber = double.TryParse(EntHLL.Text, out hll);
         bool isHllInRange = false;
         // Zero is excluded, and the upper limit of 13 sits just below the 13.1 forward maximum.
-        if (isHllIntNumber && hll > 0.0 & hll < 13.0)
+        if (isHllNumber && hll > 0.0 & hll < 13.0)
         {
             isHllInRange = true;
         }
 
-        if (!isHllIntNumber || !isHllInRange)
+        if (!isHllNumber || !isHllInRange)
         {
             var form = new FormattedString();
             form.Spans.Add(new Span { Text = ResAksioma.TEXT20 + "!", TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
@@ -89,9 +86,8 @@ public partial class AksiomaPage : ContentPage
         }
 
         // округление яркости по аксиоме до одного знака после запятой
-        res_light   = Math.Round(hll, 1);
+        res_hll   = Math.Round(hll, 1);
 
-        var res_hll = res_light;
         // A level of 12.9 gives 0.6722308 × 12.9^1.8 + 11 ≈ 78.1, shown as 78.
         result  = (int)Math.Round(0.6722308 * Math.Pow(res_hll, 1.8) + 11.0, 0);
 
