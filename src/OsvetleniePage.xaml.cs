@@ -26,17 +26,17 @@ namespace calcsofhairdresser
             double L;
             // TryParse uses the current culture, so the decimal separator it accepts depends on
             // the device.
-            bool ParcedL = double.TryParse(OsvetlEntdL.Text, out L);
+            bool ParsedL = double.TryParse(OsvetlEntdL.Text, out L);
             bool ProverkaL = false;
-            if (ParcedL == true)
+            if (ParsedL == true)
                 if ((L >= 10.0) && (L <= 35.0)) ProverkaL = true;
             // Unparsed or out-of-range input shows only a warning in the first result label.
-            if ((ParcedL == false) || (ProverkaL == false))
+            if ((ParsedL == false) || (ProverkaL == false))
             {
-                FormattedString fs443 = new FormattedString();
+                FormattedString fs_error = new FormattedString();
                 {
-                    fs443.Spans.Add(new Span { Text = ResCommon.TEXT20 + "!", TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
-                    Lab_Proc15.FormattedText = fs443;
+                    fs_error.Spans.Add(new Span { Text = ResCommon.TEXT20 + "!", TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
+                    Lab_Proc15.FormattedText = fs_error;
                     // The other three labels are cleared so results from an earlier valid run are
                     // not left on screen beside the warning.
                     Lab_Proc3.Text = "";
@@ -73,45 +73,45 @@ namespace calcsofhairdresser
             if (OsvInt < 15) OsvetlK01Rez = ResOsvetlenie.TEXT70;
 
             // Each result line reads: heading, ": ", the value in red, a space, TEXT130, then ".".
-            FormattedString fs20 = new FormattedString();
+            FormattedString fs15 = new FormattedString();
             {
-                fs20.Spans.Add(new Span { Text = ResOsvetlenie.TEXT90, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs20.Spans.Add(new Span { Text = ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs20.Spans.Add(new Span { Text = OsvetlRez, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
-                fs20.Spans.Add(new Span { Text = " " });
-                fs20.Spans.Add(new Span { Text = ResOsvetlenie.TEXT130, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs20.Spans.Add(new Span { Text = ".", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                Lab_Proc15.FormattedText = fs20;
+                fs15.Spans.Add(new Span { Text = ResOsvetlenie.TEXT90, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs15.Spans.Add(new Span { Text = ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs15.Spans.Add(new Span { Text = OsvetlRez, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
+                fs15.Spans.Add(new Span { Text = " " });
+                fs15.Spans.Add(new Span { Text = ResOsvetlenie.TEXT130, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs15.Spans.Add(new Span { Text = ".", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                Lab_Proc15.FormattedText = fs15;
             };
-            FormattedString fs31 = new FormattedString();
+            FormattedString fs3 = new FormattedString();
             {
-                fs31.Spans.Add(new Span { Text = ResOsvetlenie.TEXT100, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs31.Spans.Add(new Span { Text = ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs31.Spans.Add(new Span { Text = OsvetlK1Rez, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
-                fs31.Spans.Add(new Span { Text = " " });
-                fs31.Spans.Add(new Span { Text = ResOsvetlenie.TEXT130, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs31.Spans.Add(new Span { Text = ".", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                Lab_Proc3.FormattedText = fs31;
+                fs3.Spans.Add(new Span { Text = ResOsvetlenie.TEXT100, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs3.Spans.Add(new Span { Text = ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs3.Spans.Add(new Span { Text = OsvetlK1Rez, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
+                fs3.Spans.Add(new Span { Text = " " });
+                fs3.Spans.Add(new Span { Text = ResOsvetlenie.TEXT130, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs3.Spans.Add(new Span { Text = ".", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                Lab_Proc3.FormattedText = fs3;
             };
-            FormattedString fs62 = new FormattedString();
+            FormattedString fs6 = new FormattedString();
             {
-                fs62.Spans.Add(new Span { Text = ResOsvetlenie.TEXT110, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs62.Spans.Add(new Span { Text = ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs62.Spans.Add(new Span { Text = OsvetlK02Rez, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
-                fs62.Spans.Add(new Span { Text = " " });
-                fs62.Spans.Add(new Span { Text = ResOsvetlenie.TEXT130, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs62.Spans.Add(new Span { Text = ".", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                Lab_Proc6.FormattedText = fs62;
+                fs6.Spans.Add(new Span { Text = ResOsvetlenie.TEXT110, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs6.Spans.Add(new Span { Text = ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs6.Spans.Add(new Span { Text = OsvetlK02Rez, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
+                fs6.Spans.Add(new Span { Text = " " });
+                fs6.Spans.Add(new Span { Text = ResOsvetlenie.TEXT130, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs6.Spans.Add(new Span { Text = ".", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                Lab_Proc6.FormattedText = fs6;
             };
-            FormattedString fs93 = new FormattedString();
+            FormattedString fs12 = new FormattedString();
             {
-                fs93.Spans.Add(new Span { Text = ResOsvetlenie.TEXT120, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs93.Spans.Add(new Span { Text = ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs93.Spans.Add(new Span { Text = OsvetlK01Rez, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
-                fs93.Spans.Add(new Span { Text = " " });
-                fs93.Spans.Add(new Span { Text = ResOsvetlenie.TEXT130, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                fs93.Spans.Add(new Span { Text = ".", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
-                Lab_Proc12.FormattedText = fs93;
+                fs12.Spans.Add(new Span { Text = ResOsvetlenie.TEXT120, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs12.Spans.Add(new Span { Text = ": ", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs12.Spans.Add(new Span { Text = OsvetlK01Rez, TextColor = Color.FromArgb("#ff0044"), FontAttributes = FontAttributes.Bold });
+                fs12.Spans.Add(new Span { Text = " " });
+                fs12.Spans.Add(new Span { Text = ResOsvetlenie.TEXT130, TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                fs12.Spans.Add(new Span { Text = ".", TextColor = Color.FromArgb("#919191"), FontAttributes = FontAttributes.Bold });
+                Lab_Proc12.FormattedText = fs12;
             };
 
         }

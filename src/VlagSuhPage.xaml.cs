@@ -1,9 +1,7 @@
-using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using calcsofhairdresser.Resources.Localization;
 using System;
-using System.Diagnostics.CodeAnalysis;
 
 namespace calcsofhairdresser;
 
@@ -20,15 +18,15 @@ public partial class VlagSuhPage : ContentPage
         string StrH = "";
         double V = 0;
         bool success = double.TryParse(VlagSuhEntLight.Text, out V);
-        bool chBok = false;
+        bool isInRange = false;
 
         if (success == true)
         {
             // Readings outside 12 to 57, and a NaN parse, fail this test.
-            if (V >= 12 && V<= 57) chBok = true;
+            if (V >= 12 && V<= 57) isInRange = true;
         }
 
-        if (success == false || chBok == false)
+        if (success == false || isInRange == false)
         {
             var lab = new FormattedString();
 
@@ -57,22 +55,22 @@ public partial class VlagSuhPage : ContentPage
 
         //Расчет цвета вытяжки
 
-        double X = 0, Yi = 0, Z = 0;
+        double X = 0, Y = 0, Z = 0;
 
         // The swatch uses the unrounded WetVlag, not the shown WVlag.
-        ClassCommon.CIE2XYZ(WetVlag, 0, 0, out X, out Yi, out Z);
-        int R = 0, GR = 0, B = 0;
+        ClassCommon.CIE2XYZ(WetVlag, 0, 0, out X, out Y, out Z);
+        int R = 0, G = 0, B = 0;
 
 
-        ClassCommon.XYZ2RGB(X, Yi, Z, out R, out GR, out B);
+        ClassCommon.XYZ2RGB(X, Y, Z, out R, out G, out B);
 
-        Color brush1 = Color.FromRgb(R, GR, B);
+        Color color = Color.FromRgb(R, G, B);
 
-        Box_color.Color = brush1;
+        Box_color.Color = color;
 
         var label = new FormattedString();
 
-        // 1) Текст до числа
+        // Текст до числа
         label.Spans.Add(new Span
         {
             Text = ResVlagSuh.TEXT70,
@@ -85,7 +83,7 @@ public partial class VlagSuhPage : ContentPage
             TextColor = Color.FromArgb("#919191"),
             FontAttributes = FontAttributes.Bold
         });
-        // 2) Число (цветное)
+        // Число (цветное)
         label.Spans.Add(new Span
         {
             Text = StrH,
@@ -93,7 +91,7 @@ public partial class VlagSuhPage : ContentPage
             FontAttributes = FontAttributes.Bold
         });
 
-        // 3) Текст после числа
+        // Текст после числа
         label.Spans.Add(new Span
         {
             Text = "; ",
@@ -112,7 +110,7 @@ public partial class VlagSuhPage : ContentPage
             TextColor = Color.FromArgb("#919191"),
             FontAttributes = FontAttributes.Bold
         });
-        // 2) Число (цветное)
+        // Число (цветное)
         label.Spans.Add(new Span
         {
             Text = StrOut,
