@@ -23,18 +23,18 @@ public partial class ZakonobratPage : ContentPage
 		double mn_l = 0;
 		double mn_lint = 0;
 		int mn_kr = 0;
-        int select_myktype = 0;
+        int select_index = 0;
 		double mn_proc = 0;
         string mn_l_str = "";
         string mn_otst_str = "";
 
-        select_myktype = -1;
+        select_index = -1;
         //проверка выбора пункта выпадающего списка
         if (ZakPickKraska.SelectedIndex != -1)
-        { select_myktype = ZakPickKraska.SelectedIndex; }
-        // With nothing picked, select_myktype stays -1, so mn_kr is 0 and the warning branch runs.
+        { select_index = ZakPickKraska.SelectedIndex; }
+        // With nothing picked, select_index stays -1, so mn_kr is 0 and the warning branch runs.
         // Otherwise picker index 0..9 maps to level 1..10.
-        mn_kr = select_myktype + 1;
+        mn_kr = select_index + 1;
 
         //проверка числа в поле ввода
         bool NUMBER_proc = Double.TryParse(ZakEntProc.Text, out mn_proc);
@@ -132,13 +132,13 @@ public partial class ZakonobratPage : ContentPage
             //оттенок в RGB
             double mn_X = 0;
             double mn_Y = 0;
-            double mn_ZK = 0;
+            double mn_Z = 0;
             int mn_R = 0;
             int mn_G = 0;
             int mn_B = 0;
             // The two zeros mean the swatch depends only on mn_l.
-            ClassCommon.CIE2XYZ(mn_l, 0, 0, out mn_X, out mn_Y, out mn_ZK);
-            ClassCommon.XYZ2RGB(mn_X, mn_Y, mn_ZK, out mn_R, out mn_G, out mn_B);
+            ClassCommon.CIE2XYZ(mn_l, 0, 0, out mn_X, out mn_Y, out mn_Z);
+            ClassCommon.XYZ2RGB(mn_X, mn_Y, mn_Z, out mn_R, out mn_G, out mn_B);
             Color mn_res_color = Color.FromRgb(mn_R, mn_G, mn_B);
             Box_color_l.Color = mn_res_color;
             //вывод
